@@ -664,7 +664,9 @@ namespace RandomPass
                 MF.cbFixedLength.Checked = (bool)fixedLength;
 
                 // Assigning a value outside a control's Minimum or Maximum throws, and that lands
-                // in the invalid format message below.
+                // in the invalid format message below. The minimum first drops to its lowest value,
+                // so neither length handler can pull the other toward the form's old values.
+                MF.nudMinLength.Value = MF.nudMinLength.Minimum;
                 MF.nudMaxLength.Value = (int)maxLength;
                 MF.nudMinLength.Value = (int)minLength;
 
@@ -814,6 +816,8 @@ namespace RandomPass
             MF.cbCopyToClipboard.Checked = false;
             MF.cbFixedLength.Checked = false;
 
+            // As in LoadSettings, the minimum first drops to its lowest value.
+            MF.nudMinLength.Value = MF.nudMinLength.Minimum;
             MF.nudMaxLength.Value = 40;
             MF.nudMinLength.Value = 32;
 
