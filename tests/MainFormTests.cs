@@ -81,11 +81,18 @@ namespace RandomPass.Tests {
             mf.cbShowLengthSettings.Checked = true; mf.cbShowPassword.Checked = true;
         }
 
-        void WriteSettings(string key, string value) {
+        /// <summary>Saves the form's settings, then changes the file's root element.</summary>
+        void WriteSettings(Action<XElement> change) {
             Answer(DATA_AND_SETTINGS.SaveSettings);
             XDocument doc = XDocument.Load(SettingsFile);
-            doc.Root.Elements().Single(x => x.Attribute(key) != null).Attribute(key).Value = value;
+            change(doc.Root);
             doc.Save(SettingsFile);
+        }
+
+        string Generate() {
+            mf.cbConfirmation.Checked = false;
+            Click("btnGenerate");
+            return mf.tbPassword.Text;
         }
 
         [Fact]
@@ -93,6 +100,73 @@ namespace RandomPass.Tests {
             Assert.Equal(new[] { "Password Generated" }, Answer(() => Click("btnGenerate")));
             Assert.InRange(mf.tbPassword.Text.Length, 32, 40);
             Assert.Equal($"{mf.tbPassword.Text.Length}", mf.tbLength.Text);
+        }
+
+        [Fact]
+        public void Generate_FollowsFixedUniformAndParabolicLengths() {
+            mf.nudMinLength.Value = 3;
+            mf.nudMaxLength.Value = 6;
+            // Each way reaches every length from 3 to 6; favouring the minimum or the maximum
+            // moves the average below or above the midpoint 4.5.
+            foreach (string favor in new[] { "min", "max", "none" }) {
+                mf.cbParabolic.Checked = favor != "none";
+                mf.rbParabolicFavorMin.Checked = favor == "min";
+                mf.rbParabolicFavorMax.Checked = favor != "min";
+                var lengths = Enumerable.Range(0, 200).Select(i => Generate().Length).ToList();
+                Assert.Equal(new[] { 3, 4, 5, 6 }, lengths.Distinct().OrderBy(n => n));
+                if (favor == "min") { Assert.True(lengths.Average() < 4.5); }
+                if (favor == "max") { Assert.True(lengths.Average() > 4.5); }
+            }
+            mf.cbFixedLength.Checked = true;
+            mf.nudMinLength.Value = 9;
+            Assert.Equal(9, Generate().Length);
+        }
+
+        [Fact]
+        public void Generate_SharesTheCharactersByThePropensities() {
+            mf.cbFixedLength.Checked = true;
+            mf.nudMinLength.Value = 10;
+            string pw = Generate();
+            Assert.Equal(5, pw.Count(char.IsLetter));
+            Assert.Equal(3, pw.Count(char.IsDigit));
+            Assert.Equal(2, pw.Count(c => !char.IsLetterOrDigit(c)));
+            mf.nudPropLetters.Value = 0;
+            mf.cbBeginWithALetter.Checked = true;
+            pw = Generate();
+            Assert.True(char.IsLetter(pw[0]));
+            Assert.Equal(1, pw.Count(char.IsLetter));
+            mf.nudMinLength.Value = 256;
+            mf.nudPropNumbers.Value = 0;
+            mf.cbBeginWithALetter.Checked = false;
+            Assert.DoesNotContain(' ', Generate());
+            mf.cbAllowSpaces.Checked = true;
+            Assert.Contains(' ', Generate() + Generate() + Generate() + Generate());
+        }
+
+        [Fact]
+        public void Generate_WithZeroPropensity_WarnsAndKeepsThePassword() {
+            mf.tbPassword.Text = "before";
+            mf.nudPropLetters.Value = 0; mf.nudPropNumbers.Value = 0; mf.nudPropSymbols.Value = 0;
+            Assert.Equal(new[] { "Zero Propensity" }, Answer(() => Click("btnGenerate")));
+            Assert.Equal("before", mf.tbPassword.Text);
+        }
+
+        [Fact]
+        public void CopyAndAutoCopy_PutThePasswordOnTheClipboard() {
+            string pw = Generate();
+            Clipboard.SetText("other");
+            Assert.Equal(new[] { "Password Copied" }, Answer(() => Click("btnCopyToClipboard")));
+            Assert.Equal(pw, Clipboard.GetText());
+            Clipboard.SetText("other");
+            Assert.Equal(new[] { "Password Copied" }, Answer(() => mf.cbCopyToClipboard.Checked = true));
+            Assert.Equal(pw, Clipboard.GetText());
+            mf.cbConfirmation.Checked = true;
+            Assert.Equal(new[] { "Password Generated And Copied" }, Answer(() => Click("btnGenerate")));
+            Assert.Equal(mf.tbPassword.Text, Clipboard.GetText());
+            mf.tbPassword.Text = "";
+            Clipboard.SetText("other");
+            Assert.Empty(Answer(() => Click("btnCopyToClipboard")));
+            Assert.Equal("other", Clipboard.GetText());
         }
 
         [Fact]
@@ -110,11 +184,45 @@ namespace RandomPass.Tests {
             mf.nudMaxLength.Value = 60;
             mf.cbFixedLength.Checked = true;
             mf.nudMinLength.Value = 50;
-            WriteSettings("max_length", "10");
+            WriteSettings(root => root.Elements().Attributes("max_length").Single().Value = "10");
             Answer(() => Click("btnResetSettings"));
             Answer(() => Click("btnLoadSettings"));
             Assert.True(mf.cbFixedLength.Checked);
             Assert.Equal(50, mf.nudMinLength.Value);
+        }
+
+        [Fact]
+        public void Load_MissingOrMalformedFile_LeavesTheControls() {
+            Assert.Equal(new[] { "File Not Found" }, Answer(() => Click("btnLoadSettings")));
+            Assert.Equal(Defaults, State(mf));
+            var malformations = new Action<XElement>[] {
+                root => root.Elements().Attributes("parabolic_favor").Single().Value = "middle",
+                root => root.Elements().Last().Remove(),
+                root => root.Add(new XElement("setting", new XAttribute("unknown", "1"))),
+            };
+            foreach (Action<XElement> malformation in malformations) {
+                DATA_AND_SETTINGS.ResetSettings(false);
+                WriteSettings(malformation);
+                ChangeEverySetting();
+                string before = State(mf);
+                Assert.Equal(new[] { "Load Settings?", "Invalid Format" }, Answer(() => Click("btnLoadSettings")));
+                Assert.Equal(before, State(mf));
+            }
+        }
+
+        [Fact]
+        public void OpenSettings_StartsExplorerOnTheFileOrAfterYesOnItsFolder() {
+            Assert.Equal(new[] { "File Not Found" }, Answer(() => Click("btnOpenSettings")));
+            Answer(DATA_AND_SETTINGS.SaveSettings);
+            Assert.Empty(Answer(() => Click("btnOpenSettings")));
+        }
+
+        [Fact]
+        public void Delete_RemovesTheFile() {
+            Answer(DATA_AND_SETTINGS.SaveSettings);
+            Assert.Equal(new[] { "Delete File?", "File Deleted" }, Answer(() => Click("btnDeleteSettings")));
+            Assert.False(File.Exists(SettingsFile));
+            Assert.Equal(new[] { "File Not Found" }, Answer(() => Click("btnDeleteSettings")));
         }
 
         [Fact]
@@ -124,6 +232,57 @@ namespace RandomPass.Tests {
             mf.nudMinLength.Value = 50;
             Assert.Equal(new[] { "Reset Settings?", "Settings Reset" }, Answer(() => Click("btnResetSettings")));
             Assert.Equal(Defaults, State(mf));
+        }
+
+        [Fact]
+        public void Start_LoadsTheSavedFileSilently() {
+            ChangeEverySetting();
+            string saved = State(mf);
+            Answer(DATA_AND_SETTINGS.SaveSettings);
+            MainForm started = null;
+            List<string> titles = Answer(() => started = NewForm());
+            using (started) {
+                Assert.Empty(titles);
+                Assert.Equal(saved, State(started));
+            }
+        }
+
+        [Fact]
+        public void Controls_KeepEachOtherConsistent() {
+            mf.cbFixedLength.Checked = true;
+            Assert.False(mf.nudMaxLength.Enabled);
+            Assert.Equal("Length", mf.lblMin.Text);
+            Assert.False(mf.rbParabolicFavorMin.Enabled);
+            mf.cbFixedLength.Checked = false;
+            Assert.Equal("Minimum", mf.lblMin.Text);
+            Assert.True(mf.rbParabolicFavorMin.Enabled);
+            mf.cbParabolic.Checked = false;
+            Assert.False(mf.rbParabolicFavorMax.Enabled);
+
+            mf.nudMinLength.Value = 45;
+            Assert.Equal(40, mf.nudMinLength.Value);
+            mf.nudMaxLength.Value = 20;
+            Assert.Equal(40, mf.nudMaxLength.Value);
+
+            mf.nudPropSymbols.Value = 0;
+            mf.cbAllowSpaces.Checked = true;
+            Assert.Equal(1, mf.nudPropSymbols.Value);
+            mf.nudPropSymbols.Value = 0;
+            Assert.False(mf.cbAllowSpaces.Checked);
+
+            Assert.Equal('\u2022', mf.tbPassword.PasswordChar);
+            Assert.Equal('\u2022', mf.tbLength.PasswordChar);
+            mf.cbShowPassword.Checked = true;
+            mf.cbShowLength.Checked = true;
+            Assert.Equal('\0', mf.tbPassword.PasswordChar);
+            Assert.Equal('\0', mf.tbLength.PasswordChar);
+            mf.cbAlwaysOnTop.Checked = true;
+            Assert.True(mf.TopMost);
+
+            Assert.False(mf.nudMinLength.Visible || mf.nudPropLetters.Visible);
+            mf.cbShowLengthSettings.Checked = true;
+            mf.cbShowCharSettings.Checked = true;
+            Assert.True(mf.nudMinLength.Visible && mf.nudPropLetters.Visible);
         }
     }
 }
