@@ -38,10 +38,10 @@ namespace RandomPass.Tests {
         }
 
         /// <summary>
-        /// Runs the action while a timer answers each message box it opens, Yes/No questions with
-        /// the given answer and the rest with OK, and returns the titles of the boxes in order.
+        /// Runs the action while a timer answers each message box it opens, questions with Yes and
+        /// the rest with OK, and returns the titles of the boxes in order.
         /// </summary>
-        static List<string> Answer(Action action, string answer = "Yes") {
+        static List<string> Answer(Action action) {
             var titles = new List<string>();
             Form last = null;
             var timer = new Timer { Interval = 20 };
@@ -51,7 +51,7 @@ namespace RandomPass.Tests {
                 last = box;
                 titles.Add(box.Text);
                 var buttons = box.Controls.OfType<Button>().ToList();
-                (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == answer) ?? buttons.First(b => b.Text.Replace("&", "") == "OK")).PerformClick();
+                (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") ?? buttons.First(b => b.Text.Replace("&", "") == "OK")).PerformClick();
             };
             timer.Start();
             try { action(); }
