@@ -287,9 +287,9 @@ namespace RandomPass
 
             for (int i = iterationOffset; i < pwdArray.Length; i++)
             {
-                // The swap partner is drawn from the whole range, not only from positions at or
-                // after i, so this is not the textbook Fisher-Yates form.
-                int r = iterationOffset + (int)(NextDouble() * (pwdArray.Length - iterationOffset));
+                // The swap partner is drawn only from positions at or after i, so every order is
+                // equally likely.
+                int r = i + (int)(NextDouble() * (pwdArray.Length - i));
                 char temp = pwdArray[r];
                 pwdArray[r] = pwdArray[i];
                 pwdArray[i] = temp;
