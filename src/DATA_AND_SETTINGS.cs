@@ -490,7 +490,7 @@ namespace RandomPass
 
             bool? showCharSettings = null;
             bool? showLength = null;
-            bool? showLenghSettings = null;
+            bool? showLengthSettings = null;
             bool? showPassword = null;
 
             try
@@ -618,7 +618,7 @@ namespace RandomPass
                     attribute = xe.Attribute(STRINGS.show_length_settings)?.Value;
                     if (attribute != null)
                     {
-                        showLenghSettings = bool.Parse(attribute);
+                        showLengthSettings = bool.Parse(attribute);
                         continue;
                     }
 
@@ -650,7 +650,7 @@ namespace RandomPass
                     propSymbols == null ||
                     showCharSettings == null ||
                     showLength == null ||
-                    showLenghSettings == null ||
+                    showLengthSettings == null ||
                     showPassword == null)
                 {
                     throw new Exception();
@@ -680,7 +680,7 @@ namespace RandomPass
 
                 MF.cbShowCharSettings.Checked = (bool)showCharSettings;
                 MF.cbShowLength.Checked = (bool)showLength;
-                MF.cbShowLengthSettings.Checked = (bool)showLenghSettings;
+                MF.cbShowLengthSettings.Checked = (bool)showLengthSettings;
                 MF.cbShowPassword.Checked = (bool)showPassword;
 
                 if (showMessage)
