@@ -64,8 +64,8 @@ namespace RandomPass {
         /// <summary>
         /// A PasswordChar of '\0' shows plain text; '•' masks it.
         /// </summary>
-        private void cbShowPassword_CheckedChanged(object sender, EventArgs e) { tbPassword.PasswordChar = cbShowPassword.Checked ? '\0' : '•'; }
-        private void cbShowLength_CheckedChanged(object sender, EventArgs e) { tbLength.PasswordChar = cbShowLength.Checked ? '\0' : '•'; }
+        private void cbShowPassword_CheckedChanged(object sender, EventArgs e) { tbPassword.PasswordChar = cbShowPassword.Checked ? DATA_AND_SETTINGS.CHARS.Zero : DATA_AND_SETTINGS.CHARS.Bullet; }
+        private void cbShowLength_CheckedChanged(object sender, EventArgs e) { tbLength.PasswordChar = cbShowLength.Checked ? DATA_AND_SETTINGS.CHARS.Zero : DATA_AND_SETTINGS.CHARS.Bullet; }
         private void cbAlwaysOnTop_CheckedChanged(object sender, EventArgs e) { TopMost = cbAlwaysOnTop.Checked; }
         private void cbCopyToClipboard_CheckedChanged(object sender, EventArgs e) {
             // Checking the box copies the current password at once; unchecking does nothing.
