@@ -192,15 +192,15 @@ namespace RandomPass
             // Each class gets a share of the length in proportion to its weight. With length 10
             // and weights 3:2:1 the shares are 5.0, 3.33 and 1.67, truncated to 5, 3 and 1, which
             // totals 9.
-            double remainderLetters = (pwdLength * nLetters) / (double)nTotal;
-            double remainderNumbers = (pwdLength * nNumbers) / (double)nTotal;
-            double remainderSymbols = (pwdLength * nSymbols) / (double)nTotal;
+            double letterShare = (pwdLength * nLetters) / (double)nTotal;
+            double numberShare = (pwdLength * nNumbers) / (double)nTotal;
+            double symbolShare = (pwdLength * nSymbols) / (double)nTotal;
 
-            int remainingLetters = (int)remainderLetters;
-            int remainingNumbers = (int)remainderNumbers;
-            int remainingSymbols = (int)remainderSymbols;
+            int letterCount = (int)letterShare;
+            int numberCount = (int)numberShare;
+            int symbolCount = (int)symbolShare;
 
-            int charCount = remainingLetters + remainingNumbers + remainingSymbols;
+            int charCount = letterCount + numberCount + symbolCount;
 
             // Largest remainder method: the characters lost to truncation go one at a time to the
             // class with the biggest fractional part. In the 10-character example, symbols (0.67)
@@ -208,9 +208,9 @@ namespace RandomPass
             // negative, so the same class is not chosen twice.
             while (charCount < pwdLength)
             {
-                double letterLeft = remainderLetters - remainingLetters;
-                double numberLeft = remainderNumbers - remainingNumbers;
-                double symbolLeft = remainderSymbols - remainingSymbols;
+                double letterLeft = letterShare - letterCount;
+                double numberLeft = numberShare - numberCount;
+                double symbolLeft = symbolShare - symbolCount;
 
                 double maxRemainder = new double[] { letterLeft, numberLeft, symbolLeft }.Max();
 
@@ -218,18 +218,18 @@ namespace RandomPass
                 // symbols.
                 if (maxRemainder == letterLeft)
                 {
-                    remainingLetters++;
+                    letterCount++;
                 }
                 else if (maxRemainder == numberLeft)
                 {
-                    remainingNumbers++;
+                    numberCount++;
                 }
                 else if (maxRemainder == symbolLeft)
                 {
-                    remainingSymbols++;
+                    symbolCount++;
                 }
 
-                charCount = remainingLetters + remainingNumbers + remainingSymbols;
+                charCount = letterCount + numberCount + symbolCount;
             }
 
             if (MF.cbBeginWithALetter.Checked)
@@ -238,17 +238,17 @@ namespace RandomPass
                 // taken from the larger of digits and symbols; a class at zero is never chosen
                 // unless both are zero, which cannot happen once a length of one or more has been
                 // shared out.
-                if (remainingLetters == 0)
+                if (letterCount == 0)
                 {
-                    remainingLetters = 1;
+                    letterCount = 1;
 
-                    if (remainingNumbers >= remainingSymbols)
+                    if (numberCount >= symbolCount)
                     {
-                        remainingNumbers--;
+                        numberCount--;
                     }
                     else
                     {
-                        remainingSymbols--;
+                        symbolCount--;
                     }
                 }
             }
@@ -258,13 +258,13 @@ namespace RandomPass
             // the shuffle whenever any letter exists.
             char[] pwdArray = new char[pwdLength];
 
-            for (int i = 0; i < remainingLetters; i++)
+            for (int i = 0; i < letterCount; i++)
             {
                 int r = (int)(NextDouble() * Letters.Length);
                 pwdArray[i] = Letters[r];
             }
 
-            for (int i = remainingLetters; i < remainingLetters + remainingNumbers; i++)
+            for (int i = letterCount; i < letterCount + numberCount; i++)
             {
                 int r = (int)(NextDouble() * Numbers.Length);
                 pwdArray[i] = Numbers[r];
@@ -274,7 +274,7 @@ namespace RandomPass
             // allowed.
             int minIndexForSymbol = MF.cbAllowSpaces.Checked ? 0 : 1;
 
-            for (int i = remainingLetters + remainingNumbers; i < remainingLetters + remainingNumbers + remainingSymbols; i++)
+            for (int i = letterCount + numberCount; i < letterCount + numberCount + symbolCount; i++)
             {
                 int r = minIndexForSymbol + (int)(NextDouble() * (Symbols.Length - minIndexForSymbol));
                 pwdArray[i] = Symbols[r];
